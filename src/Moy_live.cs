@@ -275,5 +275,8 @@ public partial class Moy_live : MonoBehaviour {
 	public virtual void Update() {
 		StartCoroutine_Auto(QQuit());
 		StartCoroutine_Auto(idle());
+		StartCoroutine_Auto(Adds());
+		StartCoroutine_Auto(scrool());
+		Ball_Rigidbody();
 	}
 }

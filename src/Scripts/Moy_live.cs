@@ -6,6 +6,11 @@ public partial class Moy_live : MonoBehaviour
 {
 	internal sealed partial class FartSequence : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
+		internal Moy_live Owner;
+		public FartSequence(Moy_live self_)
+		{
+			Owner = self_;
+		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new FartSequence.FartSequenceEnumerator(Owner);
 		[Serializable]
 		internal sealed class FartSequenceEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -734,6 +739,11 @@ public partial class Moy_live : MonoBehaviour
 			public EmptyGeneratorEnumerator(Moy_live self_)
 			{
 				Owner = self_;
+			}
+			public override bool MoveNext()
+			{
+				YieldDefault(1);
+				return false;
 			}
 		}
 	}
