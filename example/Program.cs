@@ -38,7 +38,7 @@ public static class Program
 	public static void Main()
 	{
 		var pet = Scene.Build();
-		Engine.Frame();
+		Engine.Wait(0.2f);
 		Show(pet);
 		string line;
 		while (!Engine.Quit && (line = Console.ReadLine()) != null)

@@ -20,7 +20,7 @@ public sealed class Game
 		Environment.SetEnvironmentVariable("http_proxy", proxy);
 		CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
 		Pet = Scene.Build();
-		Engine.Frame();
+		Engine.Wait(0.2f);
 	}
 
 	public Game Relaunch() => new Game(Dir);
