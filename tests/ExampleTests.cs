@@ -13,5 +13,12 @@ public class ExampleTests
 		Assert.Equal(2, game.Pet.cam);
 		Assert.Equal(new Vector3(1, 2, 3), Camera.main.transform.position);
 		Assert.Equal(75, Camera.main.fieldOfView);
+		game.TapAt(100, 160);
+		Engine.Wait(0.3f);
+		Assert.Equal(100, Camera.main.fieldOfView);
+		game.TapAt(100, 160);
+		Engine.Wait(0.3f);
+		Assert.Equal(1, game.Pet.cam);
+		Assert.Equal(GameObject.Find("Cam1").transform.position, Camera.main.transform.position);
 	}
 }

@@ -43,10 +43,13 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public float pitch = 1, volume = 1;
+		AudioClip current;
 		float started;
 		int fed;
+
+		// A new clip stops what was playing.
+		public AudioClip clip { get => current; set { current = value; isPlaying = false; } }
 
 		public bool isPlaying { get; private set; }
 

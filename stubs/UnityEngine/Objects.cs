@@ -77,8 +77,8 @@ namespace UnityEngine
 		// The object of that name, or a blank placeholder of that name when the scene has none.
 		public static GameObject Find(string name) => Engine.Objects.FirstOrDefault(o => o.name == name) ?? new GameObject(name);
 
-		public static GameObject FindWithTag(string tag) => Engine.Objects.FirstOrDefault(o => o.tag == tag);
-		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(o => o.tag == tag).ToArray();
+		public static GameObject FindWithTag(string tag) => Engine.Objects.FirstOrDefault(o => o.tag == tag && o.activeInHierarchy);
+		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(o => o.tag == tag && o.activeInHierarchy).ToArray();
 
 		public Component GetComponent(Type type)
 		{
