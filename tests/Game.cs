@@ -47,4 +47,15 @@ public sealed class Game
 		Engine.Frame();
 		Engine.Frame();
 	}
+
+	// A mono PCM16 WAV at 22050 Hz holding a sine, as a recorded voice.
+	public static void WriteWav(string path, float seconds)
+	{
+		int n = (int)(seconds * 22050);
+		using var w = new BinaryWriter(File.Create(path));
+		w.Write("RIFF".ToCharArray()); w.Write(36 + n * 2); w.Write("WAVEfmt ".ToCharArray());
+		w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(22050); w.Write(44100); w.Write((short)2); w.Write((short)16);
+		w.Write("data".ToCharArray()); w.Write(n * 2);
+		for (int i = 0; i < n; i++) w.Write((short)(8000 * Math.Sin(i * 0.1)));
+	}
 }

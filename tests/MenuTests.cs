@@ -102,21 +102,11 @@ public class MenuTests
 		Assert.Equal("CLASS III", GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text);
 	}
 
-	static void WriteWav(string path, float seconds)
-	{
-		int n = (int)(seconds * 22050);
-		using var w = new BinaryWriter(File.Create(path));
-		w.Write("RIFF".ToCharArray()); w.Write(36 + n * 2); w.Write("WAVEfmt ".ToCharArray());
-		w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(22050); w.Write(44100); w.Write((short)2); w.Write((short)16);
-		w.Write("data".ToCharArray()); w.Write(n * 2);
-		for (int i = 0; i < n; i++) w.Write((short)(8000 * System.Math.Sin(i * 0.1)));
-	}
-
 	[Fact]
 	public void TeachingAWordRecordsTheMicrophoneAndItIsSpokenAfter()
 	{
 		var voice = Path.Combine(Directory.CreateTempSubdirectory("voice").FullName, "voice.wav");
-		WriteWav(voice, 3);
+		Game.WriteWav(voice, 3);
 		System.Environment.SetEnvironmentVariable("MOY_MICROPHONE_WAV", voice);
 		var game = new Game();
 		game.Touch("school");
