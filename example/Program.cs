@@ -62,8 +62,7 @@ public static class Program
 				case "quit": return;
 				default: Console.WriteLine("commands: tap TEXT | tap X Y | type X Y TEXT | touch TAG | key escape | wait SECONDS | quit"); continue;
 			}
-			Engine.Frame();
-			Engine.Frame();
+			Engine.Wait(0.2f);
 			Show(pet);
 		}
 		if (Engine.Quit) Console.WriteLine("Application.Quit");
