@@ -6,8 +6,6 @@ using Xunit;
 
 public class WorldTests
 {
-	static bool Shown(string name) => GameObject.Find(name).GetComponent<Renderer>().enabled;
-
 	[Fact]
 	public void EscapeSavesAndQuitsAndTheNextLaunchIsWhereItLeft()
 	{
