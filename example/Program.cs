@@ -46,15 +46,16 @@ public static class Program
 			var word = line.Trim().Split(' ', 2);
 			var rest = word.Length > 1 ? word[1] : "";
 			var at = rest.Split(' ', 3);
-			bool point = at.Length >= 2 && float.TryParse(at[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float x) & float.TryParse(at[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float y);
+			float x = 0, y = 0;
+			bool point = at.Length >= 2 && float.TryParse(at[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) & float.TryParse(at[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 			switch (word[0])
 			{
 				case "tap":
-					if (point) Engine.TapAt(float.Parse(at[0], CultureInfo.InvariantCulture), float.Parse(at[1], CultureInfo.InvariantCulture));
+					if (point) Engine.TapAt(x, y);
 					else if (!Engine.TapButton(rest)) Console.WriteLine("no button \"" + rest + "\"");
 					break;
 				case "type":
-					if (point) Engine.TypeText(float.Parse(at[0], CultureInfo.InvariantCulture), float.Parse(at[1], CultureInfo.InvariantCulture), at.Length > 2 ? at[2] : "");
+					if (point) Engine.TypeText(x, y, at.Length > 2 ? at[2] : "");
 					break;
 				case "touch": Scene.Touch(pet, rest); break;
 				case "key": if (rest == "escape") Engine.PressKey(KeyCode.Escape); break;

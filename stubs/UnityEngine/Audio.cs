@@ -3,7 +3,6 @@
 // MOY_MICROPHONE_WAV names, and WWW reads file:// URLs and makes real GETs for http:// ones (through http_proxy when set).
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Http;
 
@@ -77,8 +76,7 @@ namespace UnityEngine
 				frame[2 * i + 1] = clip.data[s + clip.channels - 1];
 			}
 			fed = upTo;
-			if (frame.Length > 0)
-				foreach (var b in gameObject.Components.OfType<MonoBehaviour>().ToList()) Engine.Send(b, "OnAudioFilterRead", frame, 2);
+			if (frame.Length > 0) Engine.SendAll(gameObject, "OnAudioFilterRead", frame, 2);
 			if (fed >= clip.samples) isPlaying = false;
 		}
 	}

@@ -68,8 +68,13 @@ namespace UnityEngine
 		// The controller of `who` hits `other`: OnControllerColliderHit goes to each behaviour on `who`.
 		public static void Hit(GameObject who, GameObject other)
 		{
-			var hit = new ControllerColliderHit(other);
-			foreach (var b in who.Components.OfType<MonoBehaviour>().ToList()) Send(b, "OnControllerColliderHit", hit);
+			SendAll(who, "OnControllerColliderHit", new ControllerColliderHit(other));
+		}
+
+		// Sends a message to each behaviour on the GameObject.
+		internal static void SendAll(GameObject go, string name, params object[] args)
+		{
+			foreach (var b in go.Components.OfType<MonoBehaviour>().ToList()) Send(b, name, args);
 		}
 
 		public static void Frame()
@@ -86,7 +91,7 @@ namespace UnityEngine
 			Controls.Clear();
 			foreach (var b in Live()) Send(b, "OnGUI");
 			Tap = null; TypeAt = null; Typed = null;
-			foreach (var s in Objects.ToList().SelectMany(o => o.Components.OfType<AudioSource>())) s.Feed();
+			foreach (var s in All<AudioSource>()) s.Feed();
 			foreach (var d in doomed.ToList()) if (d.Key <= Time.time + 1e-4f) { doomed.Remove(d); Object.DestroyNow(d.Value); }
 			PlayerPrefs.Save();
 		}

@@ -38,7 +38,7 @@ namespace UnityEngine
 			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
 			foreach (var c in source.Components.Where(x => !(x is Transform)))
 			{
-				var k = (Component)c.MemberwiseCloneComponent();
+				var k = (Component)c.MemberwiseClone();
 				k.gameObject = copy;
 				copy.Components.Add(k);
 			}
@@ -46,8 +46,6 @@ namespace UnityEngine
 			copy.transform.rotation = rotation;
 			return copy;
 		}
-
-		internal object MemberwiseCloneComponent() => MemberwiseClone();
 	}
 
 	public class GameObject : Object
