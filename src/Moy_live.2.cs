@@ -95,7 +95,7 @@ public partial class Moy_live : MonoBehaviour {
 							if((file=="ineed.wav")){
 									GetComponent<AudioSource>().PlayOneShot(ineed_pl,(/*1*/1));
 									}
-							if((file=="money")){
+							if((file=="money.wav")){
 									GetComponent<AudioSource>().PlayOneShot(money_pl,(/*1*/1));
 									}
 							if((file=="poor.wav")){
@@ -147,7 +147,7 @@ public partial class Moy_live : MonoBehaviour {
 							if((file=="ineed.wav")){
 									GetComponent<AudioSource>().PlayOneShot(ineed_pt,(/*1*/1));
 									}
-							if((file=="money")){
+							if((file=="money.wav")){
 									GetComponent<AudioSource>().PlayOneShot(money_pt,(/*1*/1));
 									}
 							if((file=="poor.wav")){
@@ -199,7 +199,7 @@ public partial class Moy_live : MonoBehaviour {
 							if((file=="ineed.wav")){
 									GetComponent<AudioSource>().PlayOneShot(ineed_en,(/*1*/1));
 									}
-							if((file=="money")){
+							if((file=="money.wav")){
 									GetComponent<AudioSource>().PlayOneShot(money_en,(/*1*/1));
 									}
 							if((file=="no.wav")){

@@ -44,6 +44,7 @@ public partial class Moy_live : MonoBehaviour {
 		durationSleepApp = TimeNow - TimeStop;
 		foodlost = healthlost = playlost = energylost = (int)durationSleepApp.TotalHours;
 		food -= foodlost; health -= healthlost; play -= playlost; energy -= energylost;
+		if (foodlost > 0) PlayerPrefs.SetString("TimeStop", TimeNow.ToString());
 		game_run = PlayerPrefs.GetInt("game_run", game_run) + 1;
 		PlayerPrefs.SetInt("game_run", game_run);
 

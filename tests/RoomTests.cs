@@ -43,6 +43,9 @@ public class RoomTests
 		game.Tap(">>");
 		game.Tap("102\nWEAR");
 		Assert.Equal(102, PlayerPrefs.GetInt("Nosze_Czapke1"));
+		game.TapAt(420, 316);
+		game.Tap("100\n0$");
+		Assert.Equal(60, game.Pet.money);
 		PlayerPrefs.SetInt("jump_place", 1);
 		PlayerPrefs.Save();
 		game.Relaunch();

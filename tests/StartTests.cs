@@ -25,6 +25,7 @@ public class StartTests
 		Assert.Equal(2, again.Pet.game_run);
 		Assert.Equal("77", Game.Text("GUI_Food"));
 		Assert.Equal("English", again.Pet.LANGUAGE);
+		Assert.Equal(77, again.Relaunch().Pet.food);
 	}
 
 	[Fact]

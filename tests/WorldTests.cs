@@ -95,6 +95,7 @@ public class WorldTests
 			Assert.Equal(gone, !thing);
 		}
 		Pick("money", 7, 5, 0, 0);
+		Assert.Contains("money_en", Engine.ClipsStarted);
 		Pick("perla", 25, 10, 0, 0);
 		Pick("dynia", 11, 7, 0, 0);
 		Pick("kapusta", 12, 0, 1, 0);

@@ -8,13 +8,13 @@ public partial class Moy_live : MonoBehaviour {
 if(jump_place==7) {
  
 if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*25/100, Screen.height*9/100, Screen.height*9/100),string.Empty, Butt_Ball)) 
-						{shop_item = 350;}
+						{shop_item = 350; Show_Shop_Item();}
 if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*35/100, Screen.height*9/100, Screen.height*9/100),string.Empty, Butt_Kapelusz)) 
-						{shop_item = 100;}
+						{shop_item = 100; Show_Shop_Item();}
 if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*45/100, Screen.height*9/100, Screen.height*9/100),string.Empty, Butt_Wasik)) 
-						{shop_item = 300;} 
+						{shop_item = 300; Show_Shop_Item();} 
 if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*55/100, Screen.height*9/100, Screen.height*9/100),string.Empty, Butt_Ubrania)) 
-						{shop_item = 200;}
+						{shop_item = 200; Show_Shop_Item();}
  
 //Demo_shop
 if (GUI.Button(
