@@ -59,7 +59,7 @@ public static class Program
 					break;
 				case "touch": Scene.Touch(pet, rest); break;
 				case "key": if (rest == "escape") Engine.PressKey(KeyCode.Escape); break;
-				case "wait": Engine.Wait(float.Parse(rest, CultureInfo.InvariantCulture)); break;
+				case "wait": if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Engine.Wait(seconds); break;
 				case "quit": return;
 				default: Console.WriteLine("commands: tap TEXT | tap X Y | type X Y TEXT | touch TAG | key escape | wait SECONDS | quit"); continue;
 			}

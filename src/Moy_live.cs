@@ -230,7 +230,7 @@ public partial class Moy_live : MonoBehaviour {
 			one_play_sound = false;
 			ball2.GetComponent<AudioSource>().clip = play_sound_mp3;
 			ball2.GetComponent<AudioSource>().PlayOneShot(play_sound_mp3, 0.5f / GetComponent<AudioSource>().volume);
-			yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
+			yield return new WaitForSeconds(play_sound_mp3.length);
 			one_play_sound = true;
 		}
 	}

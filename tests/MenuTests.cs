@@ -144,6 +144,6 @@ public class MenuTests
 		Assert.True(game.Pet.can_speak);
 		game.Touch("say");
 		Engine.Wait(1.2f);
-		Assert.True(Started("im_en") && (Started("hungry_en") || Started("boring_en")) || Started("youare_en") && Started("stupid_en"));
+		Assert.True(Started("im_en") && (Started("hungry_en") || Started("boring_en") || Started("sick_en")) || Started("youare_en") && Started("stupid_en"));
 	}
 }

@@ -12,7 +12,7 @@ public class RoomTests
 		var game = new Game();
 		game.Pet.jump_place = 7;
 		Engine.Frame();
-		foreach (var (category, left, leftPrice) in new[] { (316f, 121, 90), (476f, 210, 400), (396f, 318, 400), (236f, 352, 90) })
+		foreach (var (category, left, leftPrice) in new[] { (316f, 120, 90), (476f, 210, 400), (396f, 318, 400), (236f, 352, 90) })
 		{
 			game.TapAt(420, category);
 			int first = game.Pet.shop_item;
@@ -23,6 +23,10 @@ public class RoomTests
 			Assert.Equal(first, game.Pet.shop_item);
 			Assert.Equal(0, game.Pet.shop_price);
 		}
+		game.Pet.shop_item = 115;
+		game.Tap(">>");
+		Assert.True(Shown("Czapka16"));
+		Assert.False(Shown("Czapka15"));
 	}
 
 	[Fact]

@@ -102,6 +102,11 @@ public class WorldTests
 		Pick("krecik", 6, 8, 0, 0);
 		Pick("Food", 0, 0, 0, 1);
 		Pick("Food2", -40, 0, 0, 20, false);
+		int money = game.Pet.money;
+		Scene.Touch(game.Pet, "Food2");
+		Engine.Frame();
+		game.Touch("Food2");
+		Assert.Equal(money - 40, game.Pet.money);
 		Pick("Play", 0, 1, 0, 0);
 		Pick("basen", 0, 1, 0, 0, false);
 		Assert.Equal((1, 1), (game.Pet.find_coin, game.Pet.krecik_found));

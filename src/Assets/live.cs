@@ -58,7 +58,7 @@ public partial class Moy_live : MonoBehaviour
 	bool i = true;
 	if(one_sound_on == i){
 	one_sound_on = false;
-	ball.GetComponent<AudioSource>().PlayOneShot(basket_sound, 1f/ GetComponent<AudioSource>().volume);
+	ball.GetComponent<AudioSource>().PlayOneShot(name, volume/ GetComponent<AudioSource>().volume);
 	yield return new WaitForSeconds(time_sound);
 	one_sound_on = true;
 
@@ -96,13 +96,13 @@ public partial class Moy_live : MonoBehaviour
 
 	public virtual IEnumerator speak(){bool i = true;
 	if(can_speak == i){can_speak = false;
-	speak_random = Random.Range(1, 4);
+	speak_random = Random.Range(1, 5);
 
 		if(one_speak == i){one_speak = false;
 		 if(speak_random == 1){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("hungry.wav"));yield return new WaitForSeconds(1);one_speak=true;}
 		 if(speak_random == 2){StartCoroutine(say_to_me("youare.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("stupid.wav"));yield return new WaitForSeconds(1);one_speak=true;}
 		 if(speak_random == 3){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("boring.wav"));yield return new WaitForSeconds(1);one_speak=true;}
-		 if(speak_random == 1){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("sick.wav"));yield return new WaitForSeconds(1);one_speak=true;}
+		 if(speak_random == 4){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("sick.wav"));yield return new WaitForSeconds(1);one_speak=true;}
 		can_speak = true;}}}
 
 	public virtual void wear_me(){

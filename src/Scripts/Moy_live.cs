@@ -382,7 +382,7 @@ public partial class Moy_live : MonoBehaviour
 						return false;
 					}
 					Owner.can_speak = false;
-					Owner.speak_random = UnityEngine.Random.Range(1, 4);
+					Owner.speak_random = UnityEngine.Random.Range(1, 5);
 					if (Owner.one_speak != true)
 					{
 						YieldDefault(1);
@@ -407,7 +407,7 @@ public partial class Moy_live : MonoBehaviour
 					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
 					return Yield(6, new WaitForSeconds(1));
 				}
-				if (nextCheck <= 4 && Owner.speak_random == 1)
+				if (nextCheck <= 4 && Owner.speak_random == 4)
 				{
 					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
 					return Yield(8, new WaitForSeconds(1));
@@ -571,13 +571,13 @@ public partial class Moy_live : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					Owner.one_idle = true;
+					Owner.one_idle10 = true;
 					break;
 				default:
 					Owner.StartCoroutine_Auto(Owner.Time_Play_Game());
 					if (Owner.one_idle10 == true)
 					{
-						Owner.one_idle = false;
+						Owner.one_idle10 = false;
 						Owner.StartCoroutine_Auto(Owner.Fart());
 						Owner.Check_ill();
 						Owner.Pou_fat_overclock();

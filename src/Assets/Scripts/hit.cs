@@ -15,6 +15,7 @@ public partial class Moy_live : MonoBehaviour
             bool condition1 = one_on_controller_Hit == mm;
             if (condition1)
             {
+                one_on_controller_Hit = false;
                 if (hit.gameObject.tag == "need_level_1") message = RuntimeServices.op_Addition(I_NEED, " LEVEL 1");
                 if (hit.gameObject.tag == "need_level_2") message = RuntimeServices.op_Addition(I_NEED, " LEVEL 2");
                 if (hit.gameObject.tag == "need_level_3") message = RuntimeServices.op_Addition(I_NEED, " LEVEL 3");
@@ -353,7 +354,7 @@ public partial class Moy_live : MonoBehaviour
                 else
                 {
                     {
-                        Zzz.GetComponent <Renderer> ().enabled = false;
+                        if (hit.gameObject.tag != "lezak") Zzz.GetComponent <Renderer> ().enabled = false;
                         sleep_now = false;
                         puniam = 0;
                     }

@@ -768,9 +768,9 @@ if (good_answer - bad_answer >= 40 && good_answer - bad_answer < 100 )	{matma1 =
 if (good_answer - bad_answer >= 100 && good_answer - bad_answer < 150 ) {matma1 = 21;matma2 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS IV";}
 if (good_answer - bad_answer >= 150 && good_answer - bad_answer < 200 ) {matma1 = 31;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS V";}
 if (good_answer - bad_answer >= 200 && good_answer - bad_answer < 250 ) {matma1 = 91;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VI";}
-if (good_answer - bad_answer >= 250 && good_answer - bad_answer < 300 )	{matma1 = 91;matma2 = 41; ((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VII";}
-if (good_answer - bad_answer >= 350 && good_answer - bad_answer < 400 ) {matma1 = 91;matma2 = 61;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VIII";}
-if (good_answer - bad_answer >= 450 && good_answer - bad_answer < 500 ) {matma1 = 91;matma2 = 81;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS IX";}
+if (good_answer - bad_answer >= 250 && good_answer - bad_answer < 350 )	{matma1 = 91;matma2 = 41; ((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VII";}
+if (good_answer - bad_answer >= 350 && good_answer - bad_answer < 450 ) {matma1 = 91;matma2 = 61;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VIII";}
+if (good_answer - bad_answer >= 450 && good_answer - bad_answer < 550 ) {matma1 = 91;matma2 = 81;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS IX";}
 if (good_answer - bad_answer >= 550 && good_answer - bad_answer < 9999 ) {matma1 = 91;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS X";}
 
 a = UnityEngine.Random.Range(1,9+matma1);

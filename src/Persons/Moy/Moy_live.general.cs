@@ -129,9 +129,9 @@ public partial class Moy_live : MonoBehaviour {
 		
 		//Daje prawej na lewo
 		if (shop_item == 99)
-			shop_item = 121;		
+			shop_item = 120;		
 		//Daje lewej na prawo
-		if (shop_item == 122)
+		if (shop_item == 121)
 			shop_item = 100;
 
 		if (shop_item == 100)
@@ -263,7 +263,7 @@ public partial class Moy_live : MonoBehaviour {
 			ObjectVisible("Czapka16", 0);
 		}
 
-		if (shop_item == 117)
+		if (shop_item == 116)
 		{
 			shop_price = 40;
 			ObjectVisible("Czapka16", 1);
@@ -271,7 +271,7 @@ public partial class Moy_live : MonoBehaviour {
 			ObjectVisible("Czapka17", 0);
 		}
 
-		if (shop_item == 118)
+		if (shop_item == 117)
 		{
 			shop_price = 40;
 			ObjectVisible("Czapka17", 1);
@@ -279,7 +279,7 @@ public partial class Moy_live : MonoBehaviour {
 			ObjectVisible("Czapka18", 0);
 		}
 
-		if (shop_item == 119)
+		if (shop_item == 118)
 		{
 			shop_price = 40;
 			ObjectVisible("Czapka18", 1);
@@ -287,7 +287,7 @@ public partial class Moy_live : MonoBehaviour {
 			ObjectVisible("Czapka19", 0);
 		}
 
-		if (shop_item == 120)
+		if (shop_item == 119)
 		{
 			shop_price = 40;
 			ObjectVisible("Czapka19", 1);
@@ -295,7 +295,7 @@ public partial class Moy_live : MonoBehaviour {
 			ObjectVisible("Czapka20", 0);
 		}
 
-		if (shop_item == 121)
+		if (shop_item == 120)
 		{
 			shop_price = 90;
 			ObjectVisible("Czapka20", 1);
@@ -601,7 +601,7 @@ public partial class Moy_live : MonoBehaviour {
 			PIŁKA
 		----------------------------------------------------------  */
 		//Zeruje piłke
-		if (shop_item >= 350 && shop_item <= 353) 
+		if (shop_item >= 349 && shop_item <= 353) 
 		{
 			for(int i = 0; i < 3; i++) 
 			{
@@ -651,7 +651,7 @@ public partial class Moy_live : MonoBehaviour {
 		//Pobranie z pamięci przy uruchomieniu gry
 		//Czapke
 		GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text = "";
-		for(int i = 101; i < 120; i++)
+		for(int i = 101; i < 121; i++)
 		{
 			if (PlayerPrefs.GetInt("shop_item" + i) == 0 && jump_place != 7)
 				ObjectVisible("Czapka"+(i-100), 0);
@@ -671,7 +671,7 @@ public partial class Moy_live : MonoBehaviour {
 
 		for(int i = 351; i < 354; i++)
 		{
-			int typ = PlayerPrefs.GetInt("shop_item"+350+i);
+			int typ = PlayerPrefs.GetInt("shop_item"+i);
 			if (PlayerPrefs.GetInt("shop_item"+i) == 0 && jump_place != 7)
 			{
 				ObjectVisible("Ball"+(i-350), 0);
@@ -682,7 +682,7 @@ public partial class Moy_live : MonoBehaviour {
 
 	public virtual void Buy_Shop ()
 	{
-		if (money > shop_price)
+		if (money >= shop_price)
 		{
 			money = money - shop_price;
 			hack_save();
@@ -729,7 +729,7 @@ public partial class Moy_live : MonoBehaviour {
 		int zm;
 		//Czapke
 		zm = PlayerPrefs.GetInt("Nosze_Czapke1");
-		if (zm >= 100 && zm < 120)
+		if (zm >= 100 && zm < 121)
 		{
 			ObjectVisible("Czapka"+(zm-100), 1);
 			Debug.Log("******* Nosze_Czapke="+zm);
