@@ -13,7 +13,6 @@ public static class Scene
 		Engine.Reset();
 		var pou = new GameObject("Pou") { tag = "pou" };
 		var voice = pou.AddComponent<AudioSource>();
-		voice.clip = new AudioClip("voice", new float[0], 1, 44100);
 		var shit = new GameObject("Shit2") { tag = "shit", active = false };
 		new GameObject("ball").transform.position = new Vector3(0, 0, 10);
 		new GameObject("Ball_position").transform.position = new Vector3(0, 0, 10);
