@@ -31,8 +31,6 @@ public partial class Moy_live : MonoBehaviour {
 		GUI_Refresh();
 	}
 	public virtual void Dust_distance() {
-		float i;
-		i = 0.0F;
 	}
 	public virtual void Fonts() {
 		if (Screen.height > 1920) Font = Font46;
@@ -150,8 +148,7 @@ public partial class Moy_live : MonoBehaviour {
 		GUI_Pou.GetComponent<GUITexture>().pixelInset = inset;
 	}
 	public virtual IEnumerator say_what_feel() {
-		bool i = true;
-		if (can_speak == i && one_say_what_feel == i) {
+		if (can_speak == true && one_say_what_feel == true) {
 			one_say_what_feel = false;
 			if (food < 50) {
 				StartCoroutine_Auto(say_to_me("im.wav"));
@@ -225,8 +222,7 @@ public partial class Moy_live : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator play_sound(AudioClip play_sound_mp3) {
-		bool i = true;
-		if (one_play_sound == i) {
+		if (one_play_sound == true) {
 			one_play_sound = false;
 			ball2.GetComponent<AudioSource>().clip = play_sound_mp3;
 			ball2.GetComponent<AudioSource>().PlayOneShot(play_sound_mp3, 0.5f / GetComponent<AudioSource>().volume);

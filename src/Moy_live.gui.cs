@@ -3,8 +3,6 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 public partial class Moy_live : MonoBehaviour {
 	public virtual void OnGUI() {
-		var mq = true;
- 
 if(jump_place==7) {
  
 if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*25/100, Screen.height*9/100, Screen.height*9/100),string.Empty, Butt_Ball)) 
@@ -132,7 +130,7 @@ GUI.Button(
 			message, Butt_Potaty); StartCoroutine_Auto(MessageClear());}
  
 //TV
-if (menu_tv == mq) {StartCoroutine_Auto(tv_watch());} 
+if (menu_tv == true) {StartCoroutine_Auto(tv_watch());} 
 
 //Menu Watch
 if (main_menu == 1 && menu_adds == 0) {
@@ -153,7 +151,7 @@ if (GUI.Button(new Rect(Screen.width*60/100, Screen.height*17/100, Screen.width*
  
 if(menu_adds==0){
 //START MENU
-if (menu_name == mq) {
+if (menu_name == true) {
 GUI.Box(new Rect(				Screen.width*5/100,
 			 			Screen.height*27/100,
 			 			Screen.width*36/100*x_rotate,
@@ -205,32 +203,32 @@ if (GUI.Button(new Rect(Screen.width*5/100, Screen.height*74/100, Screen.width*1
 								 }
 }
 //Wlacznik
-if (menu_wlacznik == mq) {
+if (menu_wlacznik == true) {
 if (GUI.Button(new Rect(Screen.width*30/100, Screen.height*75/100, Screen.width*20/100*x_rotate, Screen.height*10/100),"ON", Butt_Potaty)){TurnLightsOn();}
 if (GUI.Button(new Rect(Screen.width*60/100, Screen.height*75/100, Screen.width*20/100*x_rotate, Screen.height*10/100),"OFF", Butt_Potaty)){Wlacznik_off();}
 }
 //Download Deadcity
-if (menu_game == mq) {
+if (menu_game == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*25/100, Screen.height*10/100),"DOWNLOAD", Butt_Potaty))
 										{Application.OpenURL("market://details?id=com.minonor.deadcity");}
 												}
 //RedButton
-if (menu_red_button == mq) {
+if (menu_red_button == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*25/100, Screen.height*10/100),"DOWNLOAD", Butt_Potaty))
 													{Application.OpenURL("market://details?id=com.minonor.redbutton");}
 														}
 //Potaty VS angry shit
-if (menu_potaty_vs_shit == mq) {
+if (menu_potaty_vs_shit == true) {
 if (GUI.Button(new Rect(Screen.width*30/100, Screen.height*75/100, Screen.width*45/100, Screen.height*10/100),"Potaty vs Angry Shit", Butt_Potaty))
 													{Application.OpenURL("market://details?id=com.quavabex.potatyshit");}
 														}
 //Flappy 
-if (menu_flappy == mq) {
+if (menu_flappy == true) {
 if (GUI.Button(new Rect(Screen.width*30/100, Screen.height*75/100, Screen.width*45/100, Screen.height*10/100),"START", Butt_Potaty))
 													{Application.OpenURL("market://details?id=com.potaty.city");}
 														}
 //Give wallpaper
-if (menu_shop_wallpaper == mq) {
+if (menu_shop_wallpaper == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n400$", Butt_Potaty)) {if(money<400){StartCoroutine_Auto(SayPoor());} else {money -= 400;
 				StartCoroutine_Auto(play_sound(cash_register));StartCoroutine_Auto(say_to_me("ineed.wav"));hack_save();
             GameObject.Find("Dom-Sciana-Pokoj1").GetComponent<Renderer>().material.mainTexture = wallpaper;
@@ -243,55 +241,55 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
                 PlayerPrefs.SetInt("wallpaper_nr", wallpaper_nr);}}
 														}
 //Give Health 10
-if (menu_shop_health10 == mq) {
+if (menu_shop_health10 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n19$", Butt_Potaty))
 						{if(money<19){StartCoroutine_Auto(SayPoor());} else {money -= 19;
 						StartCoroutine_Auto(play_sound(cash_register));StartCoroutine_Auto(say_to_me("ineed.wav"));health10++;hack_save();}}
 															}
 //Give Health 25
-if (menu_shop_health25 == mq) {
+if (menu_shop_health25 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n30$", Butt_Potaty))
 						{if(money<30){StartCoroutine_Auto(SayPoor());} else {money -= 30;
 						StartCoroutine_Auto(play_sound(cash_register));StartCoroutine_Auto(say_to_me("ineed.wav"));health25++;hack_save();}}
 															}
 //Give Health 50
-if (menu_shop_health50 == mq) {
+if (menu_shop_health50 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n50$", Butt_Potaty))
 						{if(money<50){StartCoroutine_Auto(SayPoor());} else {money -= 50;
 						StartCoroutine_Auto(play_sound(cash_register));StartCoroutine_Auto(say_to_me("ineed.wav"));health50++;hack_save();}}
 															}
 //Give Shop egg
-if (menu_shop_egg == mq) {
+if (menu_shop_egg == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n7$", Butt_Potaty))						
 							{if(money<7){StartCoroutine_Auto(SayPoor());} else {money -= 7;
 							StartCoroutine_Auto(play_sound(cash_register));fridge_egg++;hack_save();StartCoroutine_Auto(say_to_me("ineed.wav"));}}
 															}
 //Give Shop sandwich
-if (menu_shop_sandwich == mq) {
+if (menu_shop_sandwich == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n14$", Butt_Potaty))																
 							{if(money<14){StartCoroutine_Auto(SayPoor());} else {money -= 14;
 							StartCoroutine_Auto(play_sound(cash_register));fridge_sandwich++;StartCoroutine_Auto(say_to_me("ineed.wav"));hack_save();}}
 															}
 //Give Shop burger
-if (menu_shop_burger == mq) {
+if (menu_shop_burger == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n18$", Butt_Potaty))
 							{if(money<18){StartCoroutine_Auto(SayPoor());} else {money -= 18;
 							StartCoroutine_Auto(play_sound(cash_register));fridge_burger++;StartCoroutine_Auto(say_to_me("ineed.wav"));hack_save();}}
 															}
 //Give Shop pizza
-if (menu_shop_pizza == mq) {
+if (menu_shop_pizza == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n25$", Butt_Potaty))
 							{if(money<25){StartCoroutine_Auto(SayPoor());} else {money -= 25;
 							StartCoroutine_Auto(play_sound(cash_register));fridge_pizza++;StartCoroutine_Auto(say_to_me("ineed.wav"));hack_save();}}
 															}
 //Give Shop chocolate
-if (menu_shop_chocolate == mq) {
+if (menu_shop_chocolate == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n22$", Butt_Potaty))
 							{if(money<22){StartCoroutine_Auto(SayPoor());} else {money -= 22;
 							StartCoroutine_Auto(play_sound(cash_register));fridge_chocolate++;StartCoroutine_Auto(say_to_me("ineed.wav"));hack_save();}}
 															}
 //Buy czapka
-if (menu_shop_czapka == mq) {
+if (menu_shop_czapka == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_czapka = 1;I_have_czapka = 1;
@@ -300,7 +298,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka", I_have_czapka);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka2
-if (menu_shop_czapka2 == mq) {
+if (menu_shop_czapka2 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -339,7 +337,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka2", I_have_czapka2);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka3
-if (menu_shop_czapka3 == mq) {
+if (menu_shop_czapka3 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -378,7 +376,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka3", I_have_czapka3);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka4
-if (menu_shop_czapka4 == mq) {
+if (menu_shop_czapka4 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -417,7 +415,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka4", I_have_czapka4);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka5
-if (menu_shop_czapka5 == mq) {
+if (menu_shop_czapka5 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -456,7 +454,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka5", I_have_czapka5);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka6
-if (menu_shop_czapka6 == mq) {
+if (menu_shop_czapka6 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -495,7 +493,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka6", I_have_czapka6);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka7
-if (menu_shop_czapka7 == mq) {
+if (menu_shop_czapka7 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -534,7 +532,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka7", I_have_czapka7);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka8
-if (menu_shop_czapka8 == mq) {
+if (menu_shop_czapka8 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -573,7 +571,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka8", I_have_czapka8);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka9
-if (menu_shop_czapka9 == mq) {
+if (menu_shop_czapka9 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -612,7 +610,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka9", I_have_czapka9);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy czapka10
-if (menu_shop_czapka10 == mq) {
+if (menu_shop_czapka10 == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n930$", Butt_Potaty))					
 {if(money<930){StartCoroutine_Auto(SayPoor());} else {money -= 930;
 							StartCoroutine_Auto(play_sound(cash_register));
@@ -651,7 +649,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 					PlayerPrefs.SetInt("I_have_czapka10", I_have_czapka10);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy okular
-if (menu_shop_okular == mq) {
+if (menu_shop_okular == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n620$", Butt_Potaty))						
 							{if(money<620){StartCoroutine_Auto(SayPoor());} else {money -= 620;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_okular = 1;I_have_okular = 1;I_have_okulary = 0;I_have_okularyR = 0;
@@ -659,7 +657,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 				PlayerPrefs.SetInt("I_buy_okular", I_buy_okular);PlayerPrefs.SetInt("I_have_okular", I_have_okular);PlayerPrefs.SetInt("I_have_okulary", 0);PlayerPrefs.SetInt("I_have_okularyR", 0);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy okularu
-if (menu_shop_okulary == mq) {
+if (menu_shop_okulary == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n580$", Butt_Potaty))
 							{if(money<580){StartCoroutine_Auto(SayPoor());} else {money -= 580;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_okulary = 1;I_have_okulary = 1;I_have_okularyR = 0;I_have_okular = 0;
@@ -667,7 +665,7 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 				PlayerPrefs.SetInt("I_buy_okulary", I_buy_okulary);PlayerPrefs.SetInt("I_have_okulary", I_have_okulary);PlayerPrefs.SetInt("I_have_okular", 0);PlayerPrefs.SetInt("I_have_okularyR", 0);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy okularu ultra
-if (menu_shop_okularyR == mq) {
+if (menu_shop_okularyR == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n420$", Butt_Potaty))						
 							{if(money<420){StartCoroutine_Auto(SayPoor());} else {money -= 420;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_okularyR = 1;I_have_okularyR = 1;
@@ -675,28 +673,28 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 				PlayerPrefs.SetInt("I_buy_okularyR", I_buy_okularyR);PlayerPrefs.SetInt("I_have_okularyR", I_have_okularyR);PlayerPrefs.SetInt("I_have_okular", 0);PlayerPrefs.SetInt("I_have_okulary", 0);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy rzesy
-if (menu_shop_rzesy == mq) {
+if (menu_shop_rzesy == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n610$", Butt_Potaty))						
 							{if(money<610){StartCoroutine_Auto(SayPoor());} else {money -= 610;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_rzesy = 1;I_have_rzesy = 1;
 				PlayerPrefs.SetInt("I_buy_rzesy", I_buy_rzesy);PlayerPrefs.SetInt("I_have_rzesy", I_have_rzesy);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 //Buy wasik
-if (menu_shop_wasik == mq) {
+if (menu_shop_wasik == true) {
 if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),buy + "\n440$", Butt_Potaty))						
 							{if(money<440){StartCoroutine_Auto(SayPoor());} else {money -= 440;
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_wasik = 1;I_have_wasik = 1;
 				PlayerPrefs.SetInt("I_buy_wasik", I_buy_wasik);PlayerPrefs.SetInt("I_have_wasik", I_have_wasik);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
 var l = (Screen.width + Screen.height) * 0.5f*10/100;//Klik_shit
-if (menu_shit == mq && !menu_name && menu_adds==0) {
+if (menu_shit == true && !menu_name && menu_adds==0) {
 if (GUI.Button(new Rect(Screen.width*50/100-l/2,Screen.height*100/100-l, l*1.7f, l),string.Empty, Butt_Clear)) 
 											{Adds_Show();
 											menu_name = false;this.shit++;food +=2;StartCoroutine_Auto(say_to_me("amam.wav"));money +=10;hack_save();
 GameObject.Destroy(GameObject.Find("Shit2(Clone)"));StartCoroutine_Auto(play_sound(gold));}}
 
 //give health!!!
-if (menu_health == mq) {
+if (menu_health == true) {
 if(health<100)
 	{
 if (GUI.Button(new Rect(Screen.width*20/100, Screen.height*75/100, Screen.width*20/100, Screen.height*10/100),RuntimeServices.op_Addition(health10, "x\n+10%"), Butt_Potaty))							
@@ -712,7 +710,7 @@ if (GUI.Button(new Rect(Screen.width*60/100, Screen.height*75/100, Screen.width*
 	 {StartCoroutine_Auto(SayNo());}
 	}
 //give food!!!
-if (menu_fridge == mq) {
+if (menu_fridge == true) {
 if(food<130)
 {
 if (GUI.Button(new Rect(Screen.width*0/100,  Screen.height*75/100, Screen.width*20/100, Screen.height*13/100),RuntimeServices.op_Addition(fridge_egg, string.Empty), Butt_Eggs))
@@ -734,7 +732,7 @@ if (GUI.Button(new Rect(Screen.width*80/100,  Screen.height*75/100, Screen.width
 {StartCoroutine_Auto(SayNo());}
 								}
 //HIFi
-if (menu_hifi == mq) {
+if (menu_hifi == true) {
 if(energy > 20)
 {
 if (GUI.Button(new Rect(Screen.width*0/100, Screen.height*75/100, Screen.width*15/100, Screen.height*10/100),"DRUM&\nBASS", Butt_Potaty))
@@ -760,8 +758,8 @@ if (GUI.Button(new Rect(Screen.width*85/100, Screen.height*75/100, Screen.width*
 								}
 
 //Matma
-if (menu_matma == mq) {
-if (one_random == mq) {one_random = false;
+if (menu_matma == true) {
+if (one_random == true) {one_random = false;
 if (good_answer - bad_answer <= 20 ) {((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS I";}
 if (good_answer - bad_answer >= 21 && good_answer - bad_answer < 40 ) {matma1 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS II";}
 if (good_answer - bad_answer >= 40 && good_answer - bad_answer < 100 )	{matma1 = 11;matma2 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS III";}
@@ -799,7 +797,7 @@ if (GUI.Button(new Rect(Screen.width*80/100, Screen.height*65/100, Screen.width*
 
 
 //Learn
-if (learn_on == mq) {
+if (learn_on == true) {
 main_menu = 0;
 if (say_word == 0) {
 if (GUI.Button(new Rect(Screen.width*20/100, Screen.height*75/100, Screen.width*60/100, Screen.height*15/100),LEARN_WORD, Butt_Potaty)) {say_word = 1;}

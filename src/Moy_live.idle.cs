@@ -33,9 +33,7 @@ public partial class Moy_live : MonoBehaviour
 	Pointlight15.GetComponent<Light>().enabled=false;}
 
 	public virtual IEnumerator play_add(int play_point, int play_time_delay){
-	bool i = true;
-
-		if(play_one == i){play_one = false;
+		if(play_one == true){play_one = false;
 			play = play+play_point;
 			yield return new WaitForSeconds(play_time_delay);
 			hack_save();
@@ -43,9 +41,7 @@ public partial class Moy_live : MonoBehaviour
 			}}
 
 	public virtual IEnumerator energy_add(int energy_point, int energy_time_delay){
-	bool i = true;
-
-		if(energy_one == i){
+		if(energy_one == true){
 		 	energy_one = false;
 			energy = energy+energy_point;
 			yield return new WaitForSeconds(energy_time_delay);
@@ -55,8 +51,7 @@ public partial class Moy_live : MonoBehaviour
 
 	public virtual IEnumerator OneSound(AudioClip name, float volume, float time_sound)
 	{
-	bool i = true;
-	if(one_sound_on == i){
+	if(one_sound_on == true){
 	one_sound_on = false;
 	ball.GetComponent<AudioSource>().PlayOneShot(name, volume/ GetComponent<AudioSource>().volume);
 	yield return new WaitForSeconds(time_sound);
@@ -65,11 +60,9 @@ public partial class Moy_live : MonoBehaviour
 	}}
 
 	public virtual IEnumerator learn_word(string file){
-	  bool mm = true;
 	pstrFilename=Application.temporaryCachePath+ "/"+file;
-	if(mic_on==mm){mic_on = false;
+	if(mic_on==true){mic_on = false;
 	float time = 2.5f;
-	float speed = 1.0f;
 	GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;
 	GetComponent<AudioSource>().clip = Microphone.Start(null, false, (int)time, 44100);
 	            say_word=-1;
@@ -94,11 +87,11 @@ public partial class Moy_live : MonoBehaviour
 	   }
 		mic_on = true;}}
 
-	public virtual IEnumerator speak(){bool i = true;
-	if(can_speak == i){can_speak = false;
+	public virtual IEnumerator speak(){
+	if(can_speak == true){can_speak = false;
 	speak_random = Random.Range(1, 5);
 
-		if(one_speak == i){one_speak = false;
+		if(one_speak == true){one_speak = false;
 		 if(speak_random == 1){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("hungry.wav"));yield return new WaitForSeconds(1);one_speak=true;}
 		 if(speak_random == 2){StartCoroutine(say_to_me("youare.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("stupid.wav"));yield return new WaitForSeconds(1);one_speak=true;}
 		 if(speak_random == 3){StartCoroutine(say_to_me("im.wav"));yield return new WaitForSeconds(1);StartCoroutine(say_to_me("boring.wav"));yield return new WaitForSeconds(1);one_speak=true;}
@@ -156,9 +149,9 @@ public partial class Moy_live : MonoBehaviour
 	if (food >119){SetScaleX(Brzuch.transform, 1.5f);}}
 
 	public virtual IEnumerator idle()
-	{bool i = true;
+	{
 	StartCoroutine(Time_Play_Game());
-	if(one_idle == i){one_idle = false;
+	if(one_idle == true){one_idle = false;
 	StartCoroutine(idle10());
 	StartCoroutine(menu_close());
 	StartCoroutine(check_menu_bars());
@@ -174,9 +167,8 @@ public partial class Moy_live : MonoBehaviour
 
 	public virtual IEnumerator idle10()
 	{
-	bool i = true;
 	StartCoroutine(Time_Play_Game());
-	if(one_idle10 == i){one_idle10 = false;
+	if(one_idle10 == true){one_idle10 = false;
 	StartCoroutine(Fart());
 	Check_ill();
 	Pou_fat_overclock();
@@ -185,8 +177,8 @@ public partial class Moy_live : MonoBehaviour
 	yield return new WaitForSeconds(0.5f);one_idle10 = true;}}
 
 	public virtual void menu_school2()
-	{bool i = true;
-	if(menu_school == i)
+	{
+	if(menu_school == true)
 	{learn_on=true;
 	can_speak_now=false;
 	}else
@@ -249,8 +241,8 @@ public partial class Moy_live : MonoBehaviour
 	yield return new WaitForSeconds (0.5f);
 	hack_save();one_check_menu_bars = 0;}}
 
-	public virtual IEnumerator Adds(){bool i = true;
-	if(one_adds == i){one_adds = false;
+	public virtual IEnumerator Adds(){
+	if(one_adds == true){one_adds = false;
 	//android
 		if (device == "android"){
 	admob.HideBanner();
@@ -262,17 +254,17 @@ public partial class Moy_live : MonoBehaviour
 	one_adds = true;
 	}}}
 
-	public virtual void vibrations_real(){bool i = true;
-	if(on == i){Handheld.Vibrate();}
+	public virtual void vibrations_real(){
+	if(on == true){Handheld.Vibrate();}
 	}
 
-	public virtual void Rec_Update(){bool i = true;
-	if(pbooOutput == i){if(!pausAudio.isPlaying){pbooOutput=false;WriteHeader();}}}
+	public virtual void Rec_Update(){
+	if(pbooOutput == true){if(!pausAudio.isPlaying){pbooOutput=false;WriteHeader();}}}
 
-	public virtual IEnumerator QQuit(){bool i = true;
+	public virtual IEnumerator QQuit(){
 	if (Input.GetKeyDown(KeyCode.Escape)) {
 	    Debug.Log("*****live.js - esc");
-	if(can_quit == i){
+	if(can_quit == true){
 	    Debug.Log("*****live.js - quit,load level 2");
 		yield return new WaitForSeconds(0.5f);
 	TimeStop = System.DateTime.Now;
@@ -288,10 +280,10 @@ public partial class Moy_live : MonoBehaviour
 		    Debug.Log("*****live.js - loading lvl 2");
 		    Application.Quit();}}}
 
-	public virtual IEnumerator Oko_mruga(){bool qg = true;
+	public virtual IEnumerator Oko_mruga(){
 	 if(!sleep_now)
 	 {if(energy >20 )
-	 {if(oko_mruga == qg)
+	 {if(oko_mruga == true)
 	 {oko_mruga = false;
 	 yield return new WaitForSeconds(Random.Range(1, 6));
 	  SetScaleY(Oko1.transform, 0.1324217f);
@@ -300,7 +292,7 @@ public partial class Moy_live : MonoBehaviour
 	 SetScaleY(Oko1.transform, 0.34f);
 	 SetScaleY(Oko2.transform, 0.34f);
 	 oko_mruga = true;}}
-	 else {if(oko_mruga == qg)
+	 else {if(oko_mruga == true)
 	 {oko_mruga = false;
 	 yield return new WaitForSeconds(Random.Range(1, 1));
 	  SetScaleY(Oko1.transform, 0.088487f);
@@ -332,8 +324,8 @@ public partial class Moy_live : MonoBehaviour
 	if (cam ==1) {one_cam =0;Camera.main.transform.eulerAngles =GameObject.Find("Cam1").transform.eulerAngles;Camera.main.transform.position=GameObject.Find("Cam1").transform.position;Camera.main.fieldOfView=75;}}}
 
 	public virtual IEnumerator MessageClear()
-	{bool i =true;
-	if (one_message ==i) {one_message= false;
+	{
+	if (one_message ==true) {one_message= false;
 	yield return new WaitForSeconds(6);
 	message=string.Empty;
 	   one_message=true;}}

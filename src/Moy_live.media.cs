@@ -15,8 +15,7 @@ public partial class Moy_live : MonoBehaviour {
 
 		public IEnumerator tv_watch()
 		{
-			bool i = true;
-			if((one_tv==i)){
+			if((one_tv==true)){
 					one_tv = false;
 					StartCoroutine(say_to_me("im.wav"));
 					GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv1;
@@ -48,9 +47,8 @@ public partial class Moy_live : MonoBehaviour {
 
 		public IEnumerator say_to_me(string file)
 		{
-			bool mm = true;
-			if((can_speak==mm)){
-					if((can_speak_now==mm)){
+			if((can_speak==true)){
+					if((can_speak_now==true)){
 							var music = "file://" + Application.temporaryCachePath + "/" + file;
 							WWW www = new WWW(music);
 							yield return www;
@@ -249,8 +247,7 @@ public partial class Moy_live : MonoBehaviour {
 
 		public IEnumerator vibrations()
 		{
-			bool i = true;
-			if((one_vibr==i)){
+			if((one_vibr==true)){
 					on = true;
 					one_vibr = false;
 					yield return new WaitForSeconds(/*0.5f*/1f* 0.5f);
