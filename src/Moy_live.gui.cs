@@ -760,16 +760,16 @@ if (GUI.Button(new Rect(Screen.width*85/100, Screen.height*75/100, Screen.width*
 //Matma
 if (menu_matma == true) {
 if (one_random == true) {one_random = false;
-if (good_answer - bad_answer <= 20 ) {((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS I";}
-if (good_answer - bad_answer >= 21 && good_answer - bad_answer < 40 ) {matma1 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS II";}
-if (good_answer - bad_answer >= 40 && good_answer - bad_answer < 100 )	{matma1 = 11;matma2 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS III";}
-if (good_answer - bad_answer >= 100 && good_answer - bad_answer < 150 ) {matma1 = 21;matma2 = 11;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS IV";}
-if (good_answer - bad_answer >= 150 && good_answer - bad_answer < 200 ) {matma1 = 31;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS V";}
-if (good_answer - bad_answer >= 200 && good_answer - bad_answer < 250 ) {matma1 = 91;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VI";}
-if (good_answer - bad_answer >= 250 && good_answer - bad_answer < 350 )	{matma1 = 91;matma2 = 41; ((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VII";}
-if (good_answer - bad_answer >= 350 && good_answer - bad_answer < 450 ) {matma1 = 91;matma2 = 61;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS VIII";}
-if (good_answer - bad_answer >= 450 && good_answer - bad_answer < 550 ) {matma1 = 91;matma2 = 81;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS IX";}
-if (good_answer - bad_answer >= 550 && good_answer - bad_answer < 9999 ) {matma1 = 91;matma2 = 21;((TextMesh)GameObject.Find("GUI_Klasa").GetComponent(typeof(TextMesh))).text="CLASS X";}
+if (good_answer - bad_answer <= 20 ) {GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS I";}
+if (good_answer - bad_answer >= 21 && good_answer - bad_answer < 40 ) {matma1 = 11;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS II";}
+if (good_answer - bad_answer >= 40 && good_answer - bad_answer < 100 )	{matma1 = 11;matma2 = 11;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS III";}
+if (good_answer - bad_answer >= 100 && good_answer - bad_answer < 150 ) {matma1 = 21;matma2 = 11;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS IV";}
+if (good_answer - bad_answer >= 150 && good_answer - bad_answer < 200 ) {matma1 = 31;matma2 = 21;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS V";}
+if (good_answer - bad_answer >= 200 && good_answer - bad_answer < 250 ) {matma1 = 91;matma2 = 21;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS VI";}
+if (good_answer - bad_answer >= 250 && good_answer - bad_answer < 350 )	{matma1 = 91;matma2 = 41; GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS VII";}
+if (good_answer - bad_answer >= 350 && good_answer - bad_answer < 450 ) {matma1 = 91;matma2 = 61;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS VIII";}
+if (good_answer - bad_answer >= 450 && good_answer - bad_answer < 550 ) {matma1 = 91;matma2 = 81;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS IX";}
+if (good_answer - bad_answer >= 550 && good_answer - bad_answer < 9999 ) {matma1 = 91;matma2 = 21;GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text="CLASS X";}
 
 a = UnityEngine.Random.Range(1,9+matma1);
 b = UnityEngine.Random.Range(1,9+matma2);

@@ -83,7 +83,7 @@ public partial class Moy_live : MonoBehaviour
                             int random_money = UnityEngine.Random.Range(20, 100);
                             money += random_money;
                             hack_save();
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_money), " "), MONEY);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_money), " "), MONEY);
                             StartCoroutine_Auto(say_to_me("money.wav"));
                         }
                         if (random_magic_box == 2)
@@ -92,7 +92,7 @@ public partial class Moy_live : MonoBehaviour
                             fridge_pizza += random_pizza;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_pizza), " pizza");
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_pizza), " pizza");
                         }
                         if (random_magic_box == 3)
                         {
@@ -100,7 +100,7 @@ public partial class Moy_live : MonoBehaviour
                             fridge_egg += random_egg;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_egg), " "), EGG);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_egg), " "), EGG);
                         }
                         if (random_magic_box == 4)
                         {
@@ -108,7 +108,7 @@ public partial class Moy_live : MonoBehaviour
                             fridge_sandwich += random_SANDWICH;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_SANDWICH), " "), SANDWICH);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_SANDWICH), " "), SANDWICH);
                         }
                         if (random_magic_box == 5)
                         {
@@ -116,7 +116,7 @@ public partial class Moy_live : MonoBehaviour
                             fridge_burger += random_burger;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_burger), " "), BURGER);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_burger), " "), BURGER);
                         }
                         if (random_magic_box == 6)
                         {
@@ -124,7 +124,7 @@ public partial class Moy_live : MonoBehaviour
                             fridge_chocolate += random_chocolate;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+",(object) random_chocolate), " "), CHOCOLATE);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_chocolate), " "), CHOCOLATE);
                         }
                     }
                 }

@@ -19,14 +19,14 @@ public partial class Moy_live : MonoBehaviour {
 					one_tv = false;
 					StartCoroutine(say_to_me("im.wav"));
 					GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv1;
-					yield return new WaitForSeconds(/*1*/1);
+					yield return new WaitForSeconds(1);
 					GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv2;
-					yield return new WaitForSeconds(/*1*/1);
+					yield return new WaitForSeconds(1);
 					GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv3;
-					yield return new WaitForSeconds(/*1*/1);
+					yield return new WaitForSeconds(1);
 					GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv4;
-					yield return new WaitForSeconds(/*1*/1);
-					StartCoroutine(play_add(/*1*/1,/*1*/1));
+					yield return new WaitForSeconds(1);
+					StartCoroutine(play_add(1,1));
 					one_tv = true;
 					}
 			}
@@ -56,16 +56,16 @@ public partial class Moy_live : MonoBehaviour {
 							GetComponent<AudioSource>().pitch = 1.35f;
 							GetComponent<AudioSource>().clip = sound;
 							GetComponent<AudioSource>().Play();
-							var n2 = /*0*/0;
+							var n2 = 0;
 							while((n2<8)){
 									var z = GameObject.Find("Jezyk").transform.localScale;
 									z.y = 0.1906909f;
 									GameObject.Find("Jezyk").transform.localScale = z;
-									yield return new WaitForSeconds(/*0.1f*/1f* 0.1f);
+									yield return new WaitForSeconds(0.1f);
 									var t = GameObject.Find("Jezyk").transform.localScale;
 									t.y = 0.10487f;
 									GameObject.Find("Jezyk").transform.localScale = t;
-									yield return new WaitForSeconds(/*0.1f*/1f* 0.1f);
+									yield return new WaitForSeconds(0.1f);
 									n2++;
 									}
 							}
@@ -73,156 +73,156 @@ public partial class Moy_live : MonoBehaviour {
 			else{
 					if((LANGUAGE=="Polish")){
 							if((file=="wow.wav")){
-									GetComponent<AudioSource>().PlayOneShot(wow_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(wow_en,1);
 									}
 							if((file=="amam.wav")){
-									GetComponent<AudioSource>().PlayOneShot(amamam_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(amamam_en,1);
 									}
 							if((file=="boring.wav")){
-									GetComponent<AudioSource>().PlayOneShot(boring_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(boring_pl,1);
 									}
 							if((file=="health.wav")){
-									GetComponent<AudioSource>().PlayOneShot(health_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(health_pl,1);
 									}
 							if((file=="hungry.wav")){
-									GetComponent<AudioSource>().PlayOneShot(hungry_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(hungry_pl,1);
 									}
 							if((file=="im.wav")){
-									GetComponent<AudioSource>().PlayOneShot(im_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(im_pl,1);
 									}
 							if((file=="ineed.wav")){
-									GetComponent<AudioSource>().PlayOneShot(ineed_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(ineed_pl,1);
 									}
 							if((file=="money.wav")){
-									GetComponent<AudioSource>().PlayOneShot(money_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(money_pl,1);
 									}
 							if((file=="poor.wav")){
-									GetComponent<AudioSource>().PlayOneShot(poor_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(poor_pl,1);
 									}
 							if((file=="sick.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sick_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sick_pl,1);
 									}
 							if((file=="sleepy.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sleepy_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sleepy_pl,1);
 									}
 							if((file=="stupid.wav")){
-									GetComponent<AudioSource>().PlayOneShot(stupid_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(stupid_pl,1);
 									}
 							if((file=="youare.wav")){
-									GetComponent<AudioSource>().PlayOneShot(youare_pl,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(youare_pl,1);
 									}
 							if((file=="no.wav")){
-									GetComponent<AudioSource>().PlayOneShot(no_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(no_en,1);
 									}
 							if((file=="ofuck.wav")){
-									GetComponent<AudioSource>().PlayOneShot(oops_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(oops_en,1);
 									}
 							if((file=="fart.wav")){
-									GetComponent<AudioSource>().PlayOneShot(fart_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(fart_en,1);
 									}
 							}
 			
 			
 					if((LANGUAGE=="Portuguese")){
 							if((file=="wow.wav")){
-									GetComponent<AudioSource>().PlayOneShot(wow_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(wow_en,1);
 									}
 							if((file=="amam.wav")){
-									GetComponent<AudioSource>().PlayOneShot(amamam_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(amamam_en,1);
 									}
 							if((file=="boring.wav")){
-									GetComponent<AudioSource>().PlayOneShot(boring_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(boring_pt,1);
 									}
 							if((file=="health.wav")){
-									GetComponent<AudioSource>().PlayOneShot(health_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(health_pt,1);
 									}
 							if((file=="hungry.wav")){
-									GetComponent<AudioSource>().PlayOneShot(hungry_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(hungry_pt,1);
 									}
 							if((file=="im.wav")){
-									GetComponent<AudioSource>().PlayOneShot(im_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(im_pt,1);
 									}
 							if((file=="ineed.wav")){
-									GetComponent<AudioSource>().PlayOneShot(ineed_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(ineed_pt,1);
 									}
 							if((file=="money.wav")){
-									GetComponent<AudioSource>().PlayOneShot(money_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(money_pt,1);
 									}
 							if((file=="poor.wav")){
-									GetComponent<AudioSource>().PlayOneShot(poor_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(poor_pt,1);
 									}
 							if((file=="sick.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sick_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sick_pt,1);
 									}
 							if((file=="sleepy.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sleepy_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sleepy_pt,1);
 									}
 							if((file=="stupid.wav")){
-									GetComponent<AudioSource>().PlayOneShot(stupid_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(stupid_pt,1);
 									}
 							if((file=="youare.wav")){
-									GetComponent<AudioSource>().PlayOneShot(youare_pt,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(youare_pt,1);
 									}
 							if((file=="no.wav")){
-									GetComponent<AudioSource>().PlayOneShot(no_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(no_en,1);
 									}
 							if((file=="ofuck.wav")){
-									GetComponent<AudioSource>().PlayOneShot(oops_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(oops_en,1);
 									}
 							if((file=="fart.wav")){
-									GetComponent<AudioSource>().PlayOneShot(fart_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(fart_en,1);
 									}
 							}
 			
 			
 					if((LANGUAGE=="English")){
 							if((file=="wow.wav")){
-									GetComponent<AudioSource>().PlayOneShot(wow_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(wow_en,1);
 									}
 							if((file=="boring.wav")){
-									GetComponent<AudioSource>().PlayOneShot(boring_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(boring_en,1);
 									}
 							if((file=="fart.wav")){
-									GetComponent<AudioSource>().PlayOneShot(fart_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(fart_en,1);
 									}
 							if((file=="health.wav")){
-									GetComponent<AudioSource>().PlayOneShot(health_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(health_en,1);
 									}
 							if((file=="hungry.wav")){
-									GetComponent<AudioSource>().PlayOneShot(hungry_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(hungry_en,1);
 									}
 							if((file=="im.wav")){
-									GetComponent<AudioSource>().PlayOneShot(im_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(im_en,1);
 									}
 							if((file=="ineed.wav")){
-									GetComponent<AudioSource>().PlayOneShot(ineed_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(ineed_en,1);
 									}
 							if((file=="money.wav")){
-									GetComponent<AudioSource>().PlayOneShot(money_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(money_en,1);
 									}
 							if((file=="no.wav")){
-									GetComponent<AudioSource>().PlayOneShot(no_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(no_en,1);
 									}
 							if((file=="ofuck.wav")){
-									GetComponent<AudioSource>().PlayOneShot(oops_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(oops_en,1);
 									}
 							if((file=="poor.wav")){
-									GetComponent<AudioSource>().PlayOneShot(poor_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(poor_en,1);
 									}
 							if((file=="sick.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sick_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sick_en,1);
 									}
 							if((file=="sleepy.wav")){
-									GetComponent<AudioSource>().PlayOneShot(sleepy_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(sleepy_en,1);
 									}
 							if((file=="stupid.wav")){
-									GetComponent<AudioSource>().PlayOneShot(stupid_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(stupid_en,1);
 									}
 							if((file=="youare.wav")){
-									GetComponent<AudioSource>().PlayOneShot(youare_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(youare_en,1);
 									}
 							if((file=="amam.wav")){
-									GetComponent<AudioSource>().PlayOneShot(amamam_en,(/*1*/1));
+									GetComponent<AudioSource>().PlayOneShot(amamam_en,1);
 									}
 							}
 		
@@ -233,7 +233,7 @@ public partial class Moy_live : MonoBehaviour {
 		{
 			string music = null;
 			int random_sound;
-			random_sound = UnityEngine.Random.Range(/*1*/1,/*5*/5);
+			random_sound = UnityEngine.Random.Range(1,5);
 
 
 			GetComponent<AudioSource>().Stop();
@@ -241,8 +241,8 @@ public partial class Moy_live : MonoBehaviour {
 			yield return www;
 			sound = www.audioClip;
 
-			GetComponent<AudioSource>().pitch = /*1*/1;
-			GetComponent<AudioSource>().PlayOneShot(sound,(/*1*/1/(GetComponent<AudioSource>().volume)));
+			GetComponent<AudioSource>().pitch = 1;
+			GetComponent<AudioSource>().PlayOneShot(sound,1/GetComponent<AudioSource>().volume);
 			}
 
 		public IEnumerator vibrations()
@@ -250,9 +250,9 @@ public partial class Moy_live : MonoBehaviour {
 			if((one_vibr==true)){
 					on = true;
 					one_vibr = false;
-					yield return new WaitForSeconds(/*0.5f*/1f* 0.5f);
+					yield return new WaitForSeconds(0.5f);
 					on = false;
-					yield return new WaitForSeconds(/*1.5f*/1f* 1.5f);
+					yield return new WaitForSeconds(1.5f);
 					one_vibr = true;
 					}
 			}
@@ -269,69 +269,68 @@ public partial class Moy_live : MonoBehaviour {
 
 		public void OnAudioFilterRead(float[] data, int channels)
 		{
-			if(!!(pbooOutput)){
+			if(pbooOutput){
 					ConvertAndWrite(data);
 					}
 			}
 
 		public void ConvertAndWrite(float[] dataSource)
 		{
-			short[] intData = new short[(dataSource as Array).GetLength(0)];
+			short[] intData = new short[dataSource.Length];
 
 			//converting in 2 steps : float[] to Int16[], //then Int16[] to Byte[]
-			Byte[] bytesData; bytesData = new byte[(dataSource as Array).GetLength(0) * 2];
+			Byte[] bytesData = new byte[dataSource.Length * 2];
 
 			int rescaleFactor = 32767; //to convert float to Int16
-			for(int i = 0; (i<(dataSource as Array).GetLength(0)); i++){
+			for(int i = 0; (i<dataSource.Length); i++){
 					intData[i] = (short)(dataSource[i]*rescaleFactor);
-					Byte[] byteArr; byteArr = new byte[2];
-					byteArr = BitConverter.GetBytes(intData[i]);
+					Byte[] byteArr = BitConverter.GetBytes(intData[i]);
 					byteArr.CopyTo(bytesData, i * 2);
 					}
-			fileStream.Write(bytesData, 0, (bytesData as Array).GetLength(0));
+			fileStream.Write(bytesData, 0, bytesData.Length);
 			}
 
 		public void WriteHeader()
 		{
-			fileStream.Seek(/*0*/0,System.IO.SeekOrigin.Begin);
+			fileStream.Seek(0,System.IO.SeekOrigin.Begin);
 
 			Byte[] riff = System.Text.Encoding.UTF8.GetBytes("RIFF");
-			fileStream.Write(riff, 0, /*4*/4);
+			fileStream.Write(riff, 0, 4);
 
-			Byte[] chunkSize; chunkSize = BitConverter.GetBytes(fileStream.Length - /*8*/8);
-			fileStream.Write(chunkSize, 0, /*4*/4);
+			Byte[] chunkSize = BitConverter.GetBytes(fileStream.Length - 8);
+			fileStream.Write(chunkSize, 0, 4);
 			Byte[] wave = System.Text.Encoding.UTF8.GetBytes("WAVE");
-			fileStream.Write(wave, 0, /*4*/4);
+			fileStream.Write(wave, 0, 4);
 
 			Byte[] fmt = System.Text.Encoding.UTF8.GetBytes("fmt ");
-			fileStream.Write(fmt, 0, /*4*/4);
+			fileStream.Write(fmt, 0, 4);
 
-			Byte[] subChunk1; subChunk1 = BitConverter.GetBytes(/*16*/16);
-			fileStream.Write(subChunk1, 0,/*4*/4);
+			Byte[] subChunk1 = BitConverter.GetBytes(16);
+			fileStream.Write(subChunk1, 0,4);
 
-			UInt16 two = /*2*/2;
-			UInt16 one = /*1*/1;
+			UInt16 two = 2;
+			UInt16 one = 1;
 
-			Byte[] audioFormat; audioFormat = BitConverter.GetBytes(one);
-			fileStream.Write(audioFormat, 0,/*2*/2);
-			Byte[] numChannels; numChannels = BitConverter.GetBytes(two);
-			fileStream.Write(numChannels, 0, /*2*/2);
-			Byte[] sampleRate; sampleRate = BitConverter.GetBytes(pintOutputRate);
-			fileStream.Write(sampleRate, 0, /*4*/4);
-			Byte[] byteRate; byteRate = BitConverter.GetBytes(pintOutputRate*/*4*/4);
-			fileStream.Write(byteRate, 0, /*4*/4);
-			UInt16 blockAlign = /*4*/4;
-			Byte[] blockAlignB; blockAlignB = BitConverter.GetBytes(blockAlign);
-			fileStream.Write(blockAlignB, 0, /*2*/2);
-			UInt16 bps = /*16*/16;
-			Byte[] bitsPerSample; bitsPerSample = BitConverter.GetBytes(bps);
-			fileStream.Write(bitsPerSample, 0, /*2*/2);
-			Byte[] datastring; datastring = System.Text.Encoding.UTF8.GetBytes("data");
-			fileStream.Write(datastring, 0,/*4*/4);
+			Byte[] audioFormat = BitConverter.GetBytes(one);
+			fileStream.Write(audioFormat, 0,2);
+			Byte[] numChannels = BitConverter.GetBytes(two);
+			fileStream.Write(numChannels, 0, 2);
+			Byte[] sampleRate = BitConverter.GetBytes(pintOutputRate);
+			fileStream.Write(sampleRate, 0, 4);
+			Byte[] byteRate = BitConverter.GetBytes(pintOutputRate*4);
+			fileStream.Write(byteRate, 0, 4);
+			UInt16 blockAlign = 4;
+			Byte[] blockAlignB = BitConverter.GetBytes(blockAlign);
+			fileStream.Write(blockAlignB, 0, 2);
+			UInt16 bps = 16;
+			Byte[] bitsPerSample = BitConverter.GetBytes(bps);
+			fileStream.Write(bitsPerSample, 0, 2);
+			Byte[] datastring = System.Text.Encoding.UTF8.GetBytes("data");
+			fileStream.Write(datastring, 0,4);
 
-			Byte[] subChunk2; subChunk2 = BitConverter.GetBytes(fileStream.Length - pintHeaderSize);
-			fileStream.Write(subChunk2, 0, /*4*/4);
-			(fileStream as System.IO.Stream).Close();
+			Byte[] subChunk2 = BitConverter.GetBytes(fileStream.Length - pintHeaderSize);
+			fileStream.Write(subChunk2, 0, 4);
+			fileStream.Close();
 			}
 
 		public IEnumerator postScore()
@@ -350,18 +349,18 @@ public partial class Moy_live : MonoBehaviour {
 			internet_test = new WWW("http://google.pl");
 			yield return internet_test;
 			if(!string.IsNullOrEmpty(internet_test.error)){
-					internet = /*0*/0;
+					internet = 0;
 					}
 			else{
-					internet = /*1*/1;
+					internet = 1;
 					}
 
 			}
 
 		public IEnumerator getScores()
 		{
-			if(((internet==/*1*/1)&&(one_getscores==/*0*/0))){
-					one_getscores = /*1*/1;
+			if(internet==1 && one_getscores==0){
+					one_getscores = 1;
 					GameObject.Find("poul_save").GetComponent<GUIText>().text = "Loading Save";
 					hs_get = new WWW(highscoreUrl);
 					yield return hs_get;
@@ -379,17 +378,17 @@ public partial class Moy_live : MonoBehaviour {
 
 		public IEnumerator scrool()
 		{
-			if(!(nn<=/*9*/9)){
-					nn = /*0*/0;
+			if(!(nn<=9)){
+					nn = 0;
 					}
-			if((scrool_on==/*0*/0)){
-					scrool_on = /*1*/1;
+			if(scrool_on==0){
+					scrool_on = 1;
 					nn = nn+ 0.15f;
 					Vector3 y = poul_save.transform.position;
-					y.y = /*0*/0+ nn;
+					y.y = nn;
 					poul_save.transform.position = y;
-					yield return new WaitForSeconds(/*2*/2);
-					scrool_on = /*0*/0;
+					yield return new WaitForSeconds(2);
+					scrool_on = 0;
 					}
 			}
 }
