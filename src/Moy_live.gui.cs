@@ -686,9 +686,9 @@ if (GUI.Button(new Rect(Screen.width*40/100, Screen.height*75/100, Screen.width*
 							StartCoroutine_Auto(play_sound(cash_register));I_buy_wasik = 1;I_have_wasik = 1;
 				PlayerPrefs.SetInt("I_buy_wasik", I_buy_wasik);PlayerPrefs.SetInt("I_have_wasik", I_have_wasik);hack_save();StartCoroutine_Auto(say_to_me("wow.wav"));}}
 															}
-var l = (Screen.width + Screen.height) * 0.5f*10/100;//Klik_shit
+var shit_button_size = (Screen.width + Screen.height) * 0.5f*10/100;//Klik_shit
 if (menu_shit == true && !menu_name && menu_adds==0) {
-if (GUI.Button(new Rect(Screen.width*50/100-l/2,Screen.height*100/100-l, l*1.7f, l),string.Empty, Butt_Clear)) 
+if (GUI.Button(new Rect(Screen.width*50/100-shit_button_size/2,Screen.height*100/100-shit_button_size, shit_button_size*1.7f, shit_button_size),string.Empty, Butt_Clear)) 
 											{Adds_Show();
 											menu_name = false;this.shit++;food +=2;StartCoroutine_Auto(say_to_me("amam.wav"));money +=10;hack_save();
 GameObject.Destroy(GameObject.Find("Shit2(Clone)"));StartCoroutine_Auto(play_sound(gold));}}

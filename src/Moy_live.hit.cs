@@ -104,11 +104,11 @@ public partial class Moy_live : MonoBehaviour
                         }
                         if (random_magic_box == 4)
                         {
-                            int random_SANDWICH = UnityEngine.Random.Range(2, 4);
-                            fridge_sandwich += random_SANDWICH;
+                            int random_sandwich = UnityEngine.Random.Range(2, 4);
+                            fridge_sandwich += random_sandwich;
                             hack_save();
                             StartCoroutine_Auto(say_to_me("wow.wav"));
-                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_SANDWICH), " "), SANDWICH);
+                            message = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("+", random_sandwich), " "), SANDWICH);
                         }
                         if (random_magic_box == 5)
                         {

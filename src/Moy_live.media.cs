@@ -229,7 +229,7 @@ public partial class Moy_live : MonoBehaviour {
 				}
 			}
 
-		public IEnumerator www1()
+		public IEnumerator play_random_sound()
 		{
 			string music = null;
 			int random_sound;

@@ -99,7 +99,7 @@ public partial class Moy_live : MonoBehaviour {
             }
         }
     }
-    IEnumerator cam_shake()
+    IEnumerator fart_later()
     {
         if (oneSayFart == true)
         {

@@ -103,13 +103,13 @@ public partial class Moy_live : MonoBehaviour {
 	{
 		Debug.Log("**********************************************");
 		Debug.Log("**** ObejctVisible="+obj+"="+visible);
-		Component[] renderers1 = GameObject.Find(obj).GetComponentsInChildren(typeof(Renderer));
-		foreach (Renderer ua in renderers1)
+		Component[] renderers = GameObject.Find(obj).GetComponentsInChildren(typeof(Renderer));
+		foreach (Renderer renderer in renderers)
 		{
 			if (visible == 1)
-				ua.enabled = true;
+				renderer.enabled = true;
 			if (visible == 0)
-				ua.enabled = false;
+				renderer.enabled = false;
 				
 		}
 	}
@@ -726,35 +726,35 @@ public partial class Moy_live : MonoBehaviour {
 	public virtual void Co_Nosze ()
 	{
 		Debug.Log("Jestem w srodku (Co_Nosze)");
-		int zm;
+		int worn_item;
 		//Czapke
-		zm = PlayerPrefs.GetInt("Nosze_Czapke1");
-		if (zm >= 100 && zm < 121)
+		worn_item = PlayerPrefs.GetInt("Nosze_Czapke1");
+		if (worn_item >= 100 && worn_item < 121)
 		{
-			ObjectVisible("Czapka"+(zm-100), 1);
-			Debug.Log("******* Nosze_Czapke="+zm);
+			ObjectVisible("Czapka"+(worn_item-100), 1);
+			Debug.Log("******* Nosze_Czapke="+worn_item);
 		}
 		//Ubranko
-		zm = PlayerPrefs.GetInt("Nosze_Ubranko1");
-		if (zm >= 200 && zm < 220)
+		worn_item = PlayerPrefs.GetInt("Nosze_Ubranko1");
+		if (worn_item >= 200 && worn_item < 220)
 		{
-			ObjectVisible("Ubranko"+(zm-200), 1);
-			Debug.Log("******* Nosze_Ubranko="+zm);
+			ObjectVisible("Ubranko"+(worn_item-200), 1);
+			Debug.Log("******* Nosze_Ubranko="+worn_item);
 		}
 		//Wasik
-		zm = PlayerPrefs.GetInt("Nosze_Wasik1");
-		if (zm >= 300 && zm < 320)
+		worn_item = PlayerPrefs.GetInt("Nosze_Wasik1");
+		if (worn_item >= 300 && worn_item < 320)
 		{
-			ObjectVisible("Wasik"+(zm-300), 1);
-			Debug.Log("******* Nosze_Wasik="+zm);
+			ObjectVisible("Wasik"+(worn_item-300), 1);
+			Debug.Log("******* Nosze_Wasik="+worn_item);
 		}
 		//Pileczke
-		zm = PlayerPrefs.GetInt("Nosze_Pilke");
-		if (zm >= 350 && zm < 353)
+		worn_item = PlayerPrefs.GetInt("Nosze_Pilke");
+		if (worn_item >= 350 && worn_item < 353)
 		{
 			ObjectVisible("Ball1", 0);
-			ObjectVisible("Ball"+(zm-350), 1);
-			Debug.Log("******* Nosze_Pilke="+zm);
+			ObjectVisible("Ball"+(worn_item-350), 1);
+			Debug.Log("******* Nosze_Pilke="+worn_item);
 		}
 	}
 }
